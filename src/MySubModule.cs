@@ -22,7 +22,7 @@ namespace DisableAutoSave
     }
 
     /// <summary>
-    /// Harmony binds by method name, so the class must keep the name Prefix and a parameter
+    /// Harmony binds by method name, so the method must keep the name Prefix and a parameter
     /// matching the target's; skipping the original means no autosave is written at all.
     /// </summary>
     [HarmonyPatch(typeof(MBSaveLoad), "AutoSaveCurrentGame")]
